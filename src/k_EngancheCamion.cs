@@ -1,0 +1,49 @@
+using UnityEngine;
+
+public class k_EngancheCamion : MonoBehaviour {
+	
+	public Texture2D texturatDesenganchar;	
+	public bool permitirEnganchar;
+	public bool enganchado;
+	public ConfigurableJoint cfgJoint;	
+				
+	public Rigidbody engancheCamion;
+	public GUITexture guiEnganche;
+	public Texture2D texturaEnganchar;
+	
+	public void  OnTriggerStay (Collider other){
+		// The hitch button shows only while the truck's coupling touches a trailer coupling and no
+		// trailer is attached.
+		if(GetComponent<Collider>().tag=="EngancheCamion" && other.tag =="EngancheAcoplado" && enganchado==false){
+			guiEnganche.enabled=true;	
+			guiEnganche.texture = texturaEnganchar;
+			permitirEnganchar=true;
+		}
+	}
+	
+	public void  Start (){
+		guiEnganche.enabled=false;
+	}
+	
+	public void  OnTriggerExit (Collider other){
+		if(GetComponent<Collider>().tag=="EngancheCamion" && other.tag=="EngancheAcoplado" && enganchado==false){
+			guiEnganche.enabled=false;
+		}
+		// Leaving any trigger withdraws permission even when attached, so hitching needs renewed
+		// contact.
+		permitirEnganchar=false;
+	}
+	
+	public void  Enganchar (){
+		enganchado = true;
+		cfgJoint.connectedBody = engancheCamion;
+		guiEnganche.texture = texturatDesenganchar;
+	}
+	
+	public void  Desenganchar (){
+		enganchado=false;
+		// Clearing the connected body frees the trailer; the button texture stays on the release
+		// image until the next contact.
+		cfgJoint.connectedBody = null;
+	}
+}

@@ -1,0 +1,66 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class k_PalancaCambios : MonoBehaviour
+{
+	public Texture2D texturaReverse;
+	public GUITexture gTexture;
+	public Texture2D texturaForward;
+	public bool palancaReversa;
+		
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
+		{
+			int i = 0;
+			var Touchs = Input.touches;
+			for (int uubound = Touchs.Length; i < uubound; i++)
+			{
+				var Touch = Touchs[i];
+				if (((GUIElement) gTexture).HitTest(Touch.position))
+				{
+					// Toggles on touch end so each tap flips once instead of every frame the
+					// finger stays down.
+					if (Touch.phase == TouchPhase.Ended)
+					{
+						if (palancaReversa)
+						{
+							palancaReversa = false;
+							gTexture.texture = texturaForward;
+						}
+						else
+						{
+							palancaReversa = true;
+							gTexture.texture = texturaReverse;
+						}
+					}
+				}
+			}
+		}
+		else
+		{
+			if (Input.GetMouseButtonDown(0))
+			{
+				if (((GUIElement) gTexture).HitTest(Input.mousePosition))
+				{
+					if (palancaReversa)
+					{
+						palancaReversa = false;
+						gTexture.texture = texturaForward;
+					}
+					else
+					{
+						palancaReversa = true;
+						gTexture.texture = texturaReverse;
+					}
+				}
+			}
+		}
+	}
+}
