@@ -25,6 +25,20 @@ public class k_EngancheCamion : MonoBehaviour {
 		guiEnganche.enabled=false;
 	}
 	
+	public void  Update (){
+		// A tap on the shown button: a touch that begins on it on Android and iPhone, else a click on it.
+		bool tap = false;
+		if(Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer){
+			foreach(Touch touch in Input.touches)
+				tap = tap || (touch.phase == TouchPhase.Began && guiEnganche.HitTest(touch.position));
+		}
+		else tap = Input.GetMouseButtonDown(0) && guiEnganche.HitTest(Input.mousePosition);
+		if(tap && guiEnganche.enabled){
+			if(enganchado) Desenganchar();
+			else if(permitirEnganchar) Enganchar();
+		}
+	}
+	
 	public void  OnTriggerExit (Collider other){
 		if(GetComponent<Collider>().tag=="EngancheCamion" && other.tag=="EngancheAcoplado" && enganchado==false){
 			guiEnganche.enabled=false;

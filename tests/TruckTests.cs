@@ -118,4 +118,44 @@ public class TruckTests : Engine
 		Assert.False(hitch.guiEnganche.enabled);
 		Assert.False(hitch.permitirEnganchar);
 	}
+
+	[Fact]
+	public void TapOnTheShownButtonHitchesTheTrailerAndASecondTapReleasesIt()
+	{
+		k_EngancheCamion hitch = Hitch(out Collider trailerCoupling);
+		k_WheelAlignment trailerWheel = Wheel(0.7f, out _);
+		trailerWheel.acoplado = true;
+		trailerWheel.CorrespondingColliderRotation = trailerWheel.CorrespondingCollider;
+		trailerWheel.cfgJoint = trailerWheel.gameObject.AddComponent<ConfigurableJoint>();
+		trailerWheel.engancheAcoplado = hitch;
+		hitch.gameObject.SendMessage("OnTriggerStay", trailerCoupling);
+
+		Click(150, 150);
+		hitch.gameObject.SendMessage("Update");
+		Assert.True(hitch.enganchado);
+		Assert.Same(hitch.engancheCamion, hitch.cfgJoint.connectedBody);
+		Assert.Same(hitch.texturatDesenganchar, hitch.guiEnganche.texture);
+		Frame(trailerWheel);
+		Assert.Equal(ConfigurableJointMotion.Locked, trailerWheel.cfgJoint.zMotion);
+
+		hitch.gameObject.SendMessage("OnTriggerExit", trailerCoupling);
+		Assert.True(hitch.guiEnganche.enabled);
+		Application.platform = RuntimePlatform.Android;
+		TouchAt(150, 150, TouchPhase.Began);
+		hitch.gameObject.SendMessage("Update");
+		Assert.False(hitch.enganchado);
+		Assert.Null(hitch.cfgJoint.connectedBody);
+		hitch.gameObject.SendMessage("Update");
+		Assert.False(hitch.enganchado);
+	}
+
+	[Fact]
+	public void TapWithNoContactDoesNothing()
+	{
+		k_EngancheCamion hitch = Hitch(out _);
+		Click(150, 150);
+		hitch.gameObject.SendMessage("Update");
+		Assert.False(hitch.enganchado);
+		Assert.Null(hitch.cfgJoint.connectedBody);
+	}
 }
