@@ -54,6 +54,8 @@ static class Program
 
 	static void Main()
 	{
+		Screen.width = 1300;
+		Screen.height = 800;
 		Console.WriteLine("== Menu scene at " + Screen.width + " by " + Screen.height);
 		PlayerPrefs.SetString("level2", "unlocked");
 		PlayerPrefs.SetString("level2_star", "2");

@@ -185,7 +185,7 @@ namespace UnityEngine
 	public class GUITexture : GUIElement
 	{
 		public Texture texture;
-		public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
+		public Color color;
 	}
 
 	public class Texture : Object { }
@@ -275,8 +275,8 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		public static int width = 1300;
-		public static int height = 800;
+		public static int width;
+		public static int height;
 	}
 
 	public static class Time

@@ -39,13 +39,6 @@ public abstract class Engine
 		Input.mouseButtonsHeld.Add(0);
 	}
 
-	protected static void Release()
-	{
-		Input.mouseButtonsDown.Clear();
-		Input.mouseButtonsHeld.Clear();
-		Input.touches = new Touch[0];
-	}
-
 	protected static void TouchAt(float x, float y, TouchPhase phase)
 	{
 		Input.touches = new[] { new Touch { position = new Vector2(x, y), phase = phase } };
