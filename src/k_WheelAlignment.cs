@@ -45,8 +45,9 @@ public class k_WheelAlignment : MonoBehaviour
 				// rpm * 6 converts revolutions per minute to degrees per second (360/60); e.g. 100
 				// rpm gives 600 degrees/s.
 				RotationValue += (CorrespondingColliderRotation.rpm * 6) * Time.deltaTime;
-				// Coupled and hooked: lock the joint along z and spin with the tow collider.
+				// Coupled and hooked: lock the joint along z, release the brake and spin with the tow collider.
 				cfgJoint.zMotion = ConfigurableJointMotion.Locked;
+				CorrespondingCollider.brakeTorque = 0;
 			}
 			else
 			{

@@ -15,8 +15,8 @@ public class waypointManager : MonoBehaviour
 			// Two concentric spheres, radius 1 and 0.5, mark each waypoint.
 			Gizmos.color = Color.green;
 			Gizmos.DrawSphere(((Transform)array[num]).position, 1f);
-			Gizmos.DrawSphere(((Transform)array[num]).position, 0.5f);
 			Gizmos.color = Color.red;
+			Gizmos.DrawSphere(((Transform)array[num]).position, 0.5f);
 			num++;
 		}
 	}

@@ -66,6 +66,10 @@ public class TruckTests : Engine
 		Assert.Equal(ConfigurableJointMotion.Free, wheel.cfgJoint.zMotion);
 		Assert.Equal(7.2f, wheel.RotationValue, 0.001f);
 		Assert.Equal(1000f, collider.brakeTorque);
+
+		wheel.engancheAcoplado.enganchado = true;
+		Frame(wheel);
+		Assert.Equal(0f, collider.brakeTorque);
 	}
 
 	[Fact]
