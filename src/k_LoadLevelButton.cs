@@ -61,15 +61,12 @@ public class k_LoadLevelButton : MonoBehaviour
 	{
 		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
 		{
-			int i = 0;
-			var Touchs = Input.touches;
-			for (int uubound = Touchs.Length; i < uubound; i++)
+			foreach (Touch touch in Input.touches)
 			{
-				var Touch = Touchs[i];
-				if (((GUIElement) GetComponent<GUITexture>()).HitTest(Touch.position))
+				if (GetComponent<GUITexture>().HitTest(touch.position))
 				{
 					// Reacts only on touch began, so a held finger loads once.
-					if (Touch.phase == TouchPhase.Began)
+					if (touch.phase == TouchPhase.Began)
 					{
 						if (nivelDesbloqueado)
 						{
@@ -83,7 +80,7 @@ public class k_LoadLevelButton : MonoBehaviour
 		{
 			if (Input.GetMouseButtonDown(0))
 			{
-				if (((GUIElement) GetComponent<GUITexture>()).HitTest(Input.mousePosition))
+				if (GetComponent<GUITexture>().HitTest(Input.mousePosition))
 				{
 					if (nivelDesbloqueado)
 					{

@@ -18,16 +18,13 @@ public class k_PalancaCambios : MonoBehaviour
 	{
 		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
 		{
-			int i = 0;
-			var Touchs = Input.touches;
-			for (int uubound = Touchs.Length; i < uubound; i++)
+			foreach (Touch touch in Input.touches)
 			{
-				var Touch = Touchs[i];
-				if (((GUIElement) gTexture).HitTest(Touch.position))
+				if (gTexture.HitTest(touch.position))
 				{
 					// Toggles on touch end so each tap flips once instead of every frame the
 					// finger stays down.
-					if (Touch.phase == TouchPhase.Ended)
+					if (touch.phase == TouchPhase.Ended)
 					{
 						if (palancaReversa)
 						{
@@ -47,7 +44,7 @@ public class k_PalancaCambios : MonoBehaviour
 		{
 			if (Input.GetMouseButtonDown(0))
 			{
-				if (((GUIElement) gTexture).HitTest(Input.mousePosition))
+				if (gTexture.HitTest(Input.mousePosition))
 				{
 					if (palancaReversa)
 					{

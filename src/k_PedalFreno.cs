@@ -16,12 +16,9 @@ public class k_PedalFreno : MonoBehaviour
 		GetComponent<GUITexture>().color = actualColor;
 		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
 		{
-			int i = 0;
-			var Touchs = Input.touches;
-			for (int uubound = Touchs.Length; i < uubound; i++)
+			foreach (Touch touch in Input.touches)
 			{
-				var Touch = Touchs[i];
-				if (((GUIElement) GetComponent<GUITexture>()).HitTest(Touch.position))
+				if (GetComponent<GUITexture>().HitTest(touch.position))
 				{
 					// Pressed pedal dims to alpha 0.35; any touch over it counts.
 					Color newColor = GetComponent<GUITexture>().color;
@@ -35,7 +32,7 @@ public class k_PedalFreno : MonoBehaviour
 		{
 			if (Input.GetMouseButton(0))
 			{
-				if (((GUIElement) GetComponent<GUITexture>()).HitTest(Input.mousePosition))
+				if (GetComponent<GUITexture>().HitTest(Input.mousePosition))
 				{
 					Color newColor = GetComponent<GUITexture>().color;
 					newColor.a = 0.35f;

@@ -19,15 +19,12 @@ public class k_digersayfa : MonoBehaviour
 	{
 		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
 		{
-			int i = 0;
-			var Touchs = Input.touches;
-			for (int uubound = Touchs.Length; i < uubound; i++)
+			foreach (Touch touch in Input.touches)
 			{
-				var Touch = Touchs[i];
-				if (((GUIElement) GetComponent<GUITexture>()).HitTest(Touch.position))
+				if (GetComponent<GUITexture>().HitTest(touch.position))
 				{
 					// Only touch began triggers the load, so a held finger does not repeat it.
-					if (Touch.phase == TouchPhase.Began)
+					if (touch.phase == TouchPhase.Began)
 					{
 						Application.LoadLevel(hangisi);
 					}
@@ -38,7 +35,7 @@ public class k_digersayfa : MonoBehaviour
 		{
 			if (Input.GetMouseButtonDown(0))
 			{
-				if (((GUIElement) GetComponent<GUITexture>()).HitTest(Input.mousePosition))
+				if (GetComponent<GUITexture>().HitTest(Input.mousePosition))
 				{
 					Application.LoadLevel(hangisi);
 			    }
