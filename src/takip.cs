@@ -20,16 +20,16 @@ public class takip : MonoBehaviour
 
 	public virtual void Start()
 	{
-		int num = 0;
+		int index = 0;
 		// Iterating a Transform yields its direct children in hierarchy order, so the loop order
 		// under spawnPoints is the loop order of travel.
 		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(spawnPoints);
 		while (enumerator.MoveNext())
 		{
-			Transform transform = (Transform)(object)RuntimeServices.Coerce(enumerator.Current, typeof(Transform));
-			waypoint[num] = transform;
-			UnityRuntimeServices.Update(enumerator, transform);
-			num++;
+			Transform point = (Transform)RuntimeServices.Coerce(enumerator.Current, typeof(Transform));
+			waypoint[index] = point;
+			UnityRuntimeServices.Update(enumerator, point);
+			index++;
 		}
 	}
 
@@ -47,18 +47,18 @@ public class takip : MonoBehaviour
 	{
 		if (!dur)
 		{
-			Transform transform = (Transform)(object)RuntimeServices.Coerce(waypoint[sayac], typeof(Transform));
-			mesafe = Vector3.Distance(this.transform.position, transform.position);
-			Vector3 vector = transform.position - this.transform.position;
-			Quaternion quaternion = Quaternion.LookRotation(vector);
+			Transform target = (Transform)RuntimeServices.Coerce(waypoint[sayac], typeof(Transform));
+			mesafe = Vector3.Distance(this.transform.position, target.position);
+			Vector3 direction = target.position - this.transform.position;
+			Quaternion targetRotation = Quaternion.LookRotation(direction);
 			// A fixed factor of 0.05 per frame makes turning frame-rate dependent and never quite
 			// reaches the target rotation.
-			this.transform.rotation = Quaternion.Slerp(this.transform.rotation, quaternion, 0.05f);
+			this.transform.rotation = Quaternion.Slerp(this.transform.rotation, targetRotation, 0.05f);
 			// Moves 1/hizii units per frame, so a larger hizii is slower; 2.8 gives about 0.36
 			// units per frame.
 			this.transform.Translate(Vector3.forward / hizii);
 			// Within 8 units the target counts as reached, one waypoint per frame.
-			if (!(mesafe > 8f))
+			if (mesafe <= 8f)
 			{
 				sayac++;
 			}
