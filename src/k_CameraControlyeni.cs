@@ -13,10 +13,10 @@ public class k_CameraControlyeni : MonoBehaviour {
 		if(Input.touchCount!=0){
 			for(var i = 0; i < Input.touchCount; i++)
 			{
-				var firstFinge = Input.touches[i];
+				var touch = Input.touches[i];
 				// Only a new touch landing on the camera button counts, so a finger held down does
 				// not toggle every frame.
-				if(firstFinge.phase == TouchPhase.Began&&guitexture_camera.HitTest(firstFinge.position)){
+				if(touch.phase == TouchPhase.Began&&guitexture_camera.HitTest(touch.position)){
 					
 					degertik =degertik+1;
 					// The counter alternates 1 then 2; on 2 it returns to the chase camera,
@@ -30,9 +30,9 @@ public class k_CameraControlyeni : MonoBehaviour {
 					{
 					cameramain.active=true;
 					camerayukari.active=false;
-					SmoothFollow bm = (SmoothFollow)cameramain.GetComponent(typeof(SmoothFollow));
-           				bm.height=5.5f;
-	   				bm.distance=12;
+					SmoothFollow smoothFollow = (SmoothFollow)cameramain.GetComponent(typeof(SmoothFollow));
+           				smoothFollow.height=5.5f;
+	   				smoothFollow.distance=12;
 					degertik=0;
 					}
 				}
