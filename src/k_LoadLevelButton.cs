@@ -47,8 +47,8 @@ public class k_LoadLevelButton : MonoBehaviour
 		{
 			// Resources must hold BotonLevel<n> and Stars_<star> textures; a missing one gives
 			// null.
-			GetComponent<GUITexture>().texture = Resources.Load(("BotonLevel" + levelToLoad)) as Texture;
-			levelStars.GetComponent<GUITexture>().texture = Resources.Load(("Stars_" + star)) as Texture;
+			GetComponent<GUITexture>().texture = Resources.Load("BotonLevel" + levelToLoad) as Texture;
+			levelStars.GetComponent<GUITexture>().texture = Resources.Load("Stars_" + star) as Texture;
 		}
 		else
 		{

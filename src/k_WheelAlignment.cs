@@ -16,7 +16,7 @@ public class k_WheelAlignment : MonoBehaviour
 	public virtual void Start()
 	{
 		// Without a coupling, spin comes from the wheel's own collider.
-		if (!(acoplado))
+		if (!acoplado)
 		{
 			CorrespondingColliderRotation = CorrespondingCollider;
 		}
@@ -28,16 +28,16 @@ public class k_WheelAlignment : MonoBehaviour
 		Vector3 wheelpos = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
 		// Ray length is suspension plus radius, so a hit means the wheel touches ground and sits
 		// one radius above the hit point.
-		if (Physics.Raycast(wheelpos, -CorrespondingCollider.transform.up, out hit, (CorrespondingCollider.suspensionDistance + CorrespondingCollider.radius)))
+		if (Physics.Raycast(wheelpos, -CorrespondingCollider.transform.up, out hit, CorrespondingCollider.suspensionDistance + CorrespondingCollider.radius))
 		{
-			this.transform.position = (hit.point + (CorrespondingCollider.transform.up * CorrespondingCollider.radius));
+			this.transform.position = hit.point + CorrespondingCollider.transform.up * CorrespondingCollider.radius;
 		}
 		else
 		{
 			// Airborne: hang the wheel at full suspension drop below the collider centre.
-			this.transform.position = (wheelpos - (CorrespondingCollider.transform.up * CorrespondingCollider.suspensionDistance));
+			this.transform.position = wheelpos - CorrespondingCollider.transform.up * CorrespondingCollider.suspensionDistance;
 		}
-		this.transform.rotation = (CorrespondingCollider.transform.rotation * Quaternion.Euler(RotationValue, CorrespondingCollider.steerAngle, 0));
+		this.transform.rotation = CorrespondingCollider.transform.rotation * Quaternion.Euler(RotationValue, CorrespondingCollider.steerAngle, 0);
 		if (cfgJoint)
 		{
 			if (acoplado && engancheAcoplado.enganchado)
