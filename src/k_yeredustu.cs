@@ -1,6 +1,4 @@
-using Boo.Lang;
 using UnityEngine;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class k_yeredustu : MonoBehaviour
